@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class ButtonScript : MonoBehaviour
+{
+    #region Variables
+
+    public static bool isMute;
+
+    #endregion
+}
