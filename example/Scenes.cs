@@ -46,7 +46,7 @@ public static class Scenes
         volume.offButton = Make("SoundOff");
         var panel = Make("DailyRewards");
         var rewards = panel.AddComponent<DailyRewards>();
-        foreach (int coins in new[] { 10, 20, 30, 40, 50, 75, 100 })
+        foreach (int coins in new[] { 50, 75, 100, 125, 150, 200, 300 })
             rewards.rewards.Add(new Reward { unit = "coins", reward = coins });
         panel.AddComponent<RewardScript>();
     }

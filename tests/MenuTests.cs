@@ -36,9 +36,9 @@ public class MenuTests
 
         Play.Start("wait 2", "claim");
 
-        Assert.Equal(40, PlayerScript.coinScore);
-        Assert.Equal(40, PlayerPrefs.GetInt("MY_REWARD_KEY"));
-        Assert.Equal(40, PlayerPrefs.GetInt("coinScore"));
-        Assert.Equal(new[] { "40" }, Engine.labels);
+        Assert.Equal(80, PlayerScript.coinScore);
+        Assert.Equal(80, PlayerPrefs.GetInt("MY_REWARD_KEY"));
+        Assert.Equal(80, PlayerPrefs.GetInt("coinScore"));
+        Assert.Equal(new[] { "80" }, Engine.labels);
     }
 }
