@@ -228,11 +228,10 @@ public class CustomizationManager : MonoBehaviour
             PlayerPrefs.Save();
         }
 
-        // Ball skin 2 is in use. The ball 1 button here depends on check1 being false, while every
-        // other button depends on its own flag being true.
+        // Ball skin 2 is in use. Each other ball's button depends on its own flag being true.
         if (CustomizationManager.checkUseBall2 == true)
         {
-            if (check1 == false)
+            if (check1 == true)
             {
                 useBall1.SetActive(true);
             }
@@ -286,10 +285,10 @@ public class CustomizationManager : MonoBehaviour
             PlayerPrefs.Save();
         }
 
-        // Ball skin 3 is in use. Same pattern, with ball 1 keyed on check1 being false.
+        // Ball skin 3 is in use. Same pattern.
         if (CustomizationManager.checkUseBall3 == true)
         {
-            if (check1 == false)
+            if (check1 == true)
             {
                 useBall1.SetActive(true);
             }
@@ -344,7 +343,7 @@ public class CustomizationManager : MonoBehaviour
         // Ball skin 4 is in use. Same pattern.
         if (CustomizationManager.checkUseBall4 == true)
         {
-            if (check1 == false)
+            if (check1 == true)
             {
                 useBall1.SetActive(true);
             }
@@ -399,7 +398,7 @@ public class CustomizationManager : MonoBehaviour
         // Ball skin 5 is in use. Same pattern.
         if (CustomizationManager.checkUseBall5 == true)
         {
-            if (check1 == false)
+            if (check1 == true)
             {
                 useBall1.SetActive(true);
             }
@@ -454,7 +453,7 @@ public class CustomizationManager : MonoBehaviour
         // Ball skin 6 is in use. Same pattern.
         if (CustomizationManager.checkUseBall6 == true)
         {
-            if (check1 == false)
+            if (check1 == true)
             {
                 useBall1.SetActive(true);
             }
@@ -621,10 +620,10 @@ public class CustomizationManager : MonoBehaviour
         }
 
         // Background 2 is in use. The checks run in a different order, which has no effect because
-        // each one sets a different object. Background 1 is keyed on check1b being false.
+        // each one sets a different object.
         if (CustomizationManager.checkUseBG2 == true)
         {
-            if (check1b == false)
+            if (check1b == true)
             {
                 useBG1.SetActive(true);
             }
@@ -678,7 +677,7 @@ public class CustomizationManager : MonoBehaviour
             PlayerPrefs.Save();
         }
 
-        // Background 3 is in use. Same pattern, with background 1 keyed on check1b being false.
+        // Background 3 is in use. Same pattern.
         if (CustomizationManager.checkUseBG3 == true)
         {
             if (check2b == true)
@@ -686,7 +685,7 @@ public class CustomizationManager : MonoBehaviour
                 useBG2.SetActive(true);
             }
 
-            if (check1b == false)
+            if (check1b == true)
             {
                 useBG1.SetActive(true);
             }
@@ -746,7 +745,7 @@ public class CustomizationManager : MonoBehaviour
                 useBG3.SetActive(true);
             }
 
-            if (check1b == false)
+            if (check1b == true)
             {
                 useBG1.SetActive(true);
             }
@@ -801,7 +800,7 @@ public class CustomizationManager : MonoBehaviour
                 useBG3.SetActive(true);
             }
 
-            if (check1b == false)
+            if (check1b == true)
             {
                 useBG1.SetActive(true);
             }
@@ -856,7 +855,7 @@ public class CustomizationManager : MonoBehaviour
                 useBG3.SetActive(true);
             }
 
-            if (check1b == false)
+            if (check1b == true)
             {
                 useBG1.SetActive(true);
             }

@@ -78,6 +78,8 @@ public class PlayerScript : MonoBehaviour
         aSource = gameObject.GetComponent<AudioSource>();
         isClickAble = true;
         isLeft = true;
+        isRight = false;
+        isReady = false;
         count = 0;
         rb = gameObject.GetComponent<Rigidbody2D>();
     }

@@ -104,6 +104,17 @@ public class GameTests
     }
 
     [Fact]
+    public void TheNextRunStartsWithTheTargetSlidingFromTheLeftAndNoCoinBeforeATap()
+    {
+        Play.Boot(runToGameover);
+        Play.Run("open Game", "wait 0.5");
+        Assert.InRange(X("Target"), -0.7f, -0.5f);
+
+        Play.Run("wait 6.1");
+        Assert.False(Play.Shown("Coin(Clone)"));
+    }
+
+    [Fact]
     public void PauseStopsTimeAndPlayResumesItWithoutALaunch()
     {
         Play.Boot("open Game", "click Pause");

@@ -69,6 +69,20 @@ public class ShopTests
         Assert.Equal(balls, InUse());
     }
 
+    [Fact]
+    public void AnOwnedFirstItemKeepsItsUseButtonOnceAnotherIsPicked()
+    {
+        Play.Reset();
+        PlayerPrefs.SetInt("Check1b", 1);
+        PlayerPrefs.SetInt("Check3b", 1);
+        PlayerPrefs.SetInt("CheckUseBG1", 1);
+        PlayerPrefs.SetInt("IsBG1", 1);
+
+        Play.Start("open Shop", "click BGTab", "click UseBackground3", "wait 0.3");
+        Assert.True(Play.Shown("UseBackground1"));
+        Assert.False(Play.Shown("UseBackground3"));
+    }
+
     static bool[] InUse()
     {
         bool[] balls = { BallManager.isBall1, BallManager.isBall2, BallManager.isBall3, BallManager.isBall4, BallManager.isBall5, BallManager.isBall6 };
@@ -90,7 +104,7 @@ public class ShopTests
         Play.Run("open Shop");
 
         Assert.False(Play.Shown("UseBall2"));
-        Assert.True(Play.Shown("UseBall1"));
+        Assert.False(Play.Shown("UseBall1"));
         Assert.False(Play.Shown("UseBall3"));
         Assert.True(Play.Shown("UseBackground4"));
         Assert.False(Play.Shown("LockBall2"));
