@@ -63,8 +63,8 @@ public class CustomizationButton : MonoBehaviour
     {
         if(isBallButton)
         {
-            // The tab click sound does not check ButtonScript.isMute, unlike the coroutines below.
-            aSource.PlayOneShot(aClip);
+            if(!ButtonScript.isMute)
+                aSource.PlayOneShot(aClip);
             // The two tabs are shown one at a time: turning one on always turns the other off.
             ballGO.SetActive(true);
             bgGO.SetActive(false);
@@ -72,33 +72,36 @@ public class CustomizationButton : MonoBehaviour
             
         if(isBGButton)
         {
-            aSource.PlayOneShot(aClip);
+            if(!ButtonScript.isMute)
+                aSource.PlayOneShot(aClip);
             ballGO.SetActive(false);
             bgGO.SetActive(true);
         }
 
-        // Balls cost 50 coins. The balance is checked and charged here, straight away, so the item
-        // stays unlocked only through the coroutine started below. For example, a balance of 120
-        // passes and drops to 70, while 49 fails and nothing changes.
-        if(isGoBall1 && PlayerScript.coinScore >= 50)
+        // Balls cost 50 coins. An item not yet owned is checked, charged and marked owned here,
+        // straight away, so a second click before the button hides buys nothing. For example, a
+        // balance of 120 passes and drops to 70, while 49 fails and nothing changes.
+        if(isGoBall1 && PlayerScript.coinScore >= 50 && !CustomizationManager.check1)
         {
-            // The coins are taken and saved before the 0.2 s wait, so the charge is kept even if
-            // the scene closes before the unlock runs.
+            // The coins are taken and the item owned before the 0.2 s wait, so both are kept even
+            // if the scene closes before the button swap runs.
             PlayerScript.coinScore -= 50;
+            CustomizationManager.check1 = true;
 
             // Save writes the new balance to disk now, so a crash right after buying does not
             // refund the coins.
             PlayerPrefs.SetInt("coinScore", PlayerScript.coinScore);
             PlayerPrefs.Save();
 
-            // The unlock waits in a coroutine so the click sound can play before this button is
+            // The swap waits in a coroutine so the click sound can play before this button is
             // hidden.
             StartCoroutine(GoBallPlay1());
         }
 
-        if(isGoBall2 && PlayerScript.coinScore >= 50)
+        if(isGoBall2 && PlayerScript.coinScore >= 50 && !CustomizationManager.check2)
         {
             PlayerScript.coinScore -= 50;
+            CustomizationManager.check2 = true;
 
             PlayerPrefs.SetInt("coinScore", PlayerScript.coinScore);
             PlayerPrefs.Save();
@@ -106,9 +109,10 @@ public class CustomizationButton : MonoBehaviour
             StartCoroutine(GoBallPlay2());
         }
 
-        if(isGoBall3 && PlayerScript.coinScore >= 50)
+        if(isGoBall3 && PlayerScript.coinScore >= 50 && !CustomizationManager.check3)
         {
             PlayerScript.coinScore -= 50;
+            CustomizationManager.check3 = true;
 
             PlayerPrefs.SetInt("coinScore", PlayerScript.coinScore);
             PlayerPrefs.Save();
@@ -116,9 +120,10 @@ public class CustomizationButton : MonoBehaviour
             StartCoroutine(GoBallPlay3());
         }
 
-        if(isGoBall4 && PlayerScript.coinScore >= 50)
+        if(isGoBall4 && PlayerScript.coinScore >= 50 && !CustomizationManager.check4)
         {
             PlayerScript.coinScore -= 50;
+            CustomizationManager.check4 = true;
 
             PlayerPrefs.SetInt("coinScore", PlayerScript.coinScore);
             PlayerPrefs.Save();
@@ -126,9 +131,10 @@ public class CustomizationButton : MonoBehaviour
             StartCoroutine(GoBallPlay4());
         }
 
-        if(isGoBall5 && PlayerScript.coinScore >= 50)
+        if(isGoBall5 && PlayerScript.coinScore >= 50 && !CustomizationManager.check5)
         {
             PlayerScript.coinScore -= 50;
+            CustomizationManager.check5 = true;
 
             PlayerPrefs.SetInt("coinScore", PlayerScript.coinScore);
             PlayerPrefs.Save();
@@ -136,9 +142,10 @@ public class CustomizationButton : MonoBehaviour
             StartCoroutine(GoBallPlay5());
         }
 
-        if(isGoBall6 && PlayerScript.coinScore >= 50)
+        if(isGoBall6 && PlayerScript.coinScore >= 50 && !CustomizationManager.check6)
         {
             PlayerScript.coinScore -= 50;
+            CustomizationManager.check6 = true;
 
             PlayerPrefs.SetInt("coinScore", PlayerScript.coinScore);
             PlayerPrefs.Save();
@@ -146,11 +153,12 @@ public class CustomizationButton : MonoBehaviour
             StartCoroutine(GoBallPlay6());
         }
 
-        // Backgrounds cost 100 coins. They follow the same charge, save, then unlock order as the
-        // balls.
-        if(isGoBG1 && PlayerScript.coinScore >= 100)
+        // Backgrounds cost 100 coins. They follow the same charge, own, save, then swap order as
+        // the balls.
+        if(isGoBG1 && PlayerScript.coinScore >= 100 && !CustomizationManager.check1b)
         {
             PlayerScript.coinScore -= 100;
+            CustomizationManager.check1b = true;
 
             PlayerPrefs.SetInt("coinScore", PlayerScript.coinScore);
             PlayerPrefs.Save();
@@ -158,9 +166,10 @@ public class CustomizationButton : MonoBehaviour
             StartCoroutine(GoBGPlay1());
         }
 
-        if(isGoBG2 && PlayerScript.coinScore >= 100)
+        if(isGoBG2 && PlayerScript.coinScore >= 100 && !CustomizationManager.check2b)
         {
             PlayerScript.coinScore -= 100;
+            CustomizationManager.check2b = true;
 
             PlayerPrefs.SetInt("coinScore", PlayerScript.coinScore);
             PlayerPrefs.Save();
@@ -168,9 +177,10 @@ public class CustomizationButton : MonoBehaviour
             StartCoroutine(GoBGPlay2());
         }
 
-        if(isGoBG3 && PlayerScript.coinScore >= 100)
+        if(isGoBG3 && PlayerScript.coinScore >= 100 && !CustomizationManager.check3b)
         {
             PlayerScript.coinScore -= 100;
+            CustomizationManager.check3b = true;
 
             PlayerPrefs.SetInt("coinScore", PlayerScript.coinScore);
             PlayerPrefs.Save();
@@ -178,9 +188,10 @@ public class CustomizationButton : MonoBehaviour
             StartCoroutine(GoBGPlay3());
         }
 
-        if(isGoBG4 && PlayerScript.coinScore >= 100)
+        if(isGoBG4 && PlayerScript.coinScore >= 100 && !CustomizationManager.check4b)
         {
             PlayerScript.coinScore -= 100;
+            CustomizationManager.check4b = true;
 
             PlayerPrefs.SetInt("coinScore", PlayerScript.coinScore);
             PlayerPrefs.Save();
@@ -188,9 +199,10 @@ public class CustomizationButton : MonoBehaviour
             StartCoroutine(GoBGPlay4());
         }
 
-        if(isGoBG5 && PlayerScript.coinScore >= 100)
+        if(isGoBG5 && PlayerScript.coinScore >= 100 && !CustomizationManager.check5b)
         {
             PlayerScript.coinScore -= 100;
+            CustomizationManager.check5b = true;
 
             PlayerPrefs.SetInt("coinScore", PlayerScript.coinScore);
             PlayerPrefs.Save();
@@ -198,9 +210,10 @@ public class CustomizationButton : MonoBehaviour
             StartCoroutine(GoBGPlay5());
         }
 
-        if(isGoBG6 && PlayerScript.coinScore >= 100)
+        if(isGoBG6 && PlayerScript.coinScore >= 100 && !CustomizationManager.check6b)
         {
             PlayerScript.coinScore -= 100;
+            CustomizationManager.check6b = true;
 
             PlayerPrefs.SetInt("coinScore", PlayerScript.coinScore);
             PlayerPrefs.Save();
@@ -274,7 +287,7 @@ public class CustomizationButton : MonoBehaviour
 
     /// <summary>
     /// Buy step for ball 1. It plays the sound (unless muted), waits, shows the "use" button in
-    /// place of the "buy" button, and marks the item as owned.
+    /// place of the "buy" button, and marks the item as owned once more.
     /// </summary>
     IEnumerator GoBallPlay1()
     {

@@ -16,6 +16,11 @@ public class PauseScript : MonoBehaviour
 
     public GameObject playGO;
 
+    /// <summary>
+    /// Set when a pause takes tapping away, so the resume gives back only what the pause took.
+    /// </summary>
+    public static bool pauseLocked;
+
     #endregion
 
 
@@ -31,6 +36,8 @@ public class PauseScript : MonoBehaviour
             Time.timeScale = 0f;
             playGO.SetActive(true);
             playGO.GetComponent<BoxCollider2D>().enabled = true;
+            if(PlayerScript.isClickAble == true)
+                pauseLocked = true;
             PlayerScript.isClickAble = false;
             
         }
@@ -57,7 +64,12 @@ public class PauseScript : MonoBehaviour
         // launch.
         yield return new WaitForSeconds(0.25f);
         
-        PlayerScript.isClickAble = true;
+        // A ball paused in flight stays locked until it lands on a stopper.
+        if(pauseLocked == true)
+        {
+            PlayerScript.isClickAble = true;
+            pauseLocked = false;
+        }
         playGO.SetActive(false);
 
         

@@ -127,6 +127,9 @@ public class GameTests
         Play.Run("wait 0.3");
         Assert.True(PlayerScript.isClickAble);
         Assert.False(Play.Shown("Play"));
+
+        Play.Run("tap", "click Pause", "click Play", "wait 0.3");
+        Assert.DoesNotContain("force", Play.Run("tap"));
     }
 
     [Fact]

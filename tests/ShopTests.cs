@@ -17,16 +17,16 @@ public class ShopTests
     }
 
     [Fact]
-    public void BuyingABallChargesAtOnceAndUnlocksItAFifthOfASecondLater()
+    public void BuyingABallChargesAndOwnsItAtOnceAndShowsItsUseButtonAFifthOfASecondLater()
     {
         Play.Reset();
         PlayerPrefs.SetInt("coinScore", 120);
 
-        Play.Start("open Shop", "click BuyBall1");
+        Play.Start("open Shop", "click BuyBall1", "click BuyBall1");
         Assert.Equal(70, PlayerScript.coinScore);
         Assert.Equal(70, PlayerPrefs.GetInt("coinScore"));
         Assert.False(Play.Shown("UseBall1"));
-        Assert.False(CustomizationManager.check1);
+        Assert.True(CustomizationManager.check1);
 
         Play.Run("wait 0.3");
         Assert.True(Play.Shown("UseBall1"));
