@@ -9,7 +9,7 @@ using UnityEngine.SceneManagement;
 /// </summary>
 public class PlayerScript : MonoBehaviour
 {
-    #region Variablesc
+    #region Variables
 
     /// <summary>
     /// The first "Finish" contact shows the overlay. Any later one loads the Gameover scene.
